@@ -47,6 +47,7 @@ namespace DataBaseLib
         public void LoadOther(string path, IResourceLoader resourceLoader)
         {
             LevelTable = Load<LevelTable>();
+            GlobalConstantTable = Load<GlobalConstantTable>();
             PuzzleTable = Load<PuzzleTable>();
             QuestionTable = Load<QuestionTable>();
             ItemTable = Load<ItemTable>();
