@@ -156,6 +156,7 @@ namespace DataBaseLib
                 {
                     DataBase = dataBase,
                     Id = id,
+                    Name = textNode.GetAttribute(NameAttribute),
                     LocalizedTextType = type,
                     Text = new Dictionary<Language, string>()
                 }
