@@ -58,10 +58,11 @@ namespace DataBaseLib.Tests
 		[Fact]
 		public void AKeyTheRowLacksLeavesTheFieldAsItWas()
 		{
-			LevelTable level = LoadAll().GetLevel(2);
+			DataBase dataBase = LoadAll();
+			LevelTable level = dataBase.GetLevel(2);
 			Assert.Equal(0, level.DescriptionLocalization);
 			Assert.Equal(0, level.MoneyMain);
-			Assert.Null(LoadAll().LocalizedTextTable[4].Text);
+			Assert.Null(dataBase.LocalizedTextTable[4].Text);
 		}
 
 		[Fact]
