@@ -27,8 +27,8 @@ namespace DataBaseLib
             dict.Deserialize(ref CaptionLocalized, "CaptionLocalized", MiniJsonHelper.ConvertInt);
             dict.Deserialize(ref ConditionLocalized, "ConditionLocalized", MiniJsonHelper.ConvertInt);
             dict.Deserialize(ref ResultLocalized, "ResultLocalized", MiniJsonHelper.ConvertInt);
-            dict.Deserialize(ref GameObjectName, "GameObjectName", MiniJsonHelper.ConvertString);
-            dict.Deserialize(ref Index, "Index", MiniJsonHelper.ConvertInt);
+            dict.Deserialize(ref GameObjectName, GameObjectNameParam, MiniJsonHelper.ConvertString);
+            dict.Deserialize(ref Index, IndexParam, MiniJsonHelper.ConvertInt);
 	        dict.Deserialize(ref LevelNumber, "LevelNumber", MiniJsonHelper.ConvertList(MiniJsonHelper.ConvertString));
 	        dict.Deserialize(ref RequiredAchievementId, "RequiredAchievementId", MiniJsonHelper.ConvertInt);
             dict.Deserialize(ref ColliderGameObjectName, "ColliderGameObjectName", MiniJsonHelper.ConvertString);
