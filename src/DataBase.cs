@@ -150,9 +150,8 @@ namespace DataBaseLib
             while (number >= 1000)
             {
                 int last3Digit = number % 1000;
-                int other = number / 1000;
                 result = splitter + last3Digit.Digit3() + result;
-                number = other;
+                number /= 1000;
             }
             result = number + result;
             return result;

@@ -45,9 +45,7 @@ namespace DataBaseLib
 					// from the result.
 					xw.Flush();
 					
-					string result = sw.GetStringBuilder().ToString();
-					
-					resourceLoader.WriteAllText(filePath, result);
+					resourceLoader.WriteAllText(filePath, sw.ToString());
 				}
 			}
 		}
