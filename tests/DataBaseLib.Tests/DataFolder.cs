@@ -73,10 +73,9 @@ namespace DataBaseLib.Tests
 			</localization>
 			""";
 
-		public string Write(string file, string contents)
+		public void Write(string file, string contents)
 		{
 			File.WriteAllText(Folder + file, contents);
-			return Folder + file;
 		}
 
 		public void Dispose()
